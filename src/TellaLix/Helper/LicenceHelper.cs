@@ -59,6 +59,10 @@ namespace TellaLix.Helper
             {
                 return "";
             }
+            finally
+            {
+                rk.Close();
+            }
         }
 
         public static bool GetFromRegistryBool(string keyName)
@@ -73,6 +77,10 @@ namespace TellaLix.Helper
             catch (Exception ex)
             {
                 return false;
+            }
+            finally
+            {
+                rk.Close();
             }
         }
 
