@@ -145,7 +145,7 @@ namespace TellaLix
             this.btnLoadSetting.TabIndex = 11;
             this.btnLoadSetting.Text = "Load settings";
             this.btnLoadSetting.UseVisualStyleBackColor = true;
-            this.btnLoadSetting.Click += new System.EventHandler(this.button1_Click);
+            this.btnLoadSetting.Click += new System.EventHandler(this.btnLoadSetting_Click);
             // 
             // linkLabel1
             // 

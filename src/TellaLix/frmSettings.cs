@@ -116,7 +116,7 @@ namespace TellaLix
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnLoadSetting_Click(object sender, EventArgs e)
         {
             LoadSettingFile();
         }
