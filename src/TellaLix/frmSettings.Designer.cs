@@ -15,10 +15,10 @@ namespace TellaLix
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnLoadSetting;
-        private System.Windows.Forms.LinkLabel linkLabel1;
+        private System.Windows.Forms.LinkLabel lnkWebSite;
         private System.Windows.Forms.TextBox txtEndpoint;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label lblEndPoint;
+        private System.Windows.Forms.Label lblDefaultEndPoint;
         private System.Windows.Forms.CheckBox chkSetPassword;
         private System.Windows.Forms.ComboBox cmbCulture;
         private System.Windows.Forms.TextBox txtSerial;
@@ -55,10 +55,10 @@ namespace TellaLix
             this.btnSave = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnLoadSetting = new System.Windows.Forms.Button();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.lnkWebSite = new System.Windows.Forms.LinkLabel();
             this.txtEndpoint = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
+            this.lblEndPoint = new System.Windows.Forms.Label();
+            this.lblDefaultEndPoint = new System.Windows.Forms.Label();
             this.chkSetPassword = new System.Windows.Forms.CheckBox();
             this.cmbCulture = new System.Windows.Forms.ComboBox();
             this.txtSerial = new System.Windows.Forms.TextBox();
@@ -147,16 +147,16 @@ namespace TellaLix
             this.btnLoadSetting.UseVisualStyleBackColor = true;
             this.btnLoadSetting.Click += new System.EventHandler(this.btnLoadSetting_Click);
             // 
-            // linkLabel1
+            // lnkWebSite
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(120, 393);
-            this.linkLabel1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.Size = new System.Drawing.Size(228, 17);
-            this.linkLabel1.TabIndex = 12;
-            this.linkLabel1.TabStop = true;
-            this.linkLabel1.Text = "https://www.safe-courier.example";
+            this.lnkWebSite.AutoSize = true;
+            this.lnkWebSite.Location = new System.Drawing.Point(120, 393);
+            this.lnkWebSite.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lnkWebSite.Name = "lnkWebSite";
+            this.lnkWebSite.Size = new System.Drawing.Size(228, 17);
+            this.lnkWebSite.TabIndex = 12;
+            this.lnkWebSite.TabStop = true;
+            this.lnkWebSite.Text = "https://www.safe-courier.example";
             // 
             // txtEndpoint
             // 
@@ -167,26 +167,26 @@ namespace TellaLix
             this.txtEndpoint.Size = new System.Drawing.Size(427, 22);
             this.txtEndpoint.TabIndex = 14;
             // 
-            // label4
+            // lblEndPoint
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(12, 291);
-            this.label4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(215, 17);
-            this.label4.TabIndex = 13;
-            this.label4.Text = "Safe Courier Web services";
+            this.lblEndPoint.AutoSize = true;
+            this.lblEndPoint.Location = new System.Drawing.Point(12, 291);
+            this.lblEndPoint.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblEndPoint.Name = "lblEndPoint";
+            this.lblEndPoint.Size = new System.Drawing.Size(215, 17);
+            this.lblEndPoint.TabIndex = 13;
+            this.lblEndPoint.Text = "Safe Courier Web services";
             // 
-            // label5
+            // lblDefaultEndPoint
             // 
-            this.label5.AutoSize = true;
-            this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label5.Location = new System.Drawing.Point(12, 307);
-            this.label5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(377, 15);
-            this.label5.TabIndex = 15;
-            this.label5.Text = "default : (https://www.safe-courier.example/_API/0216/0216.asmx)";
+            this.lblDefaultEndPoint.AutoSize = true;
+            this.lblDefaultEndPoint.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDefaultEndPoint.Location = new System.Drawing.Point(12, 307);
+            this.lblDefaultEndPoint.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lblDefaultEndPoint.Name = "lblDefaultEndPoint";
+            this.lblDefaultEndPoint.Size = new System.Drawing.Size(377, 15);
+            this.lblDefaultEndPoint.TabIndex = 15;
+            this.lblDefaultEndPoint.Text = "default : (https://www.safe-courier.example/_API/0216/0216.asmx)";
             // 
             // chkSetPassword
             // 
@@ -249,10 +249,10 @@ namespace TellaLix
             this.Controls.Add(this.lblSerial);
             this.Controls.Add(this.cmbCulture);
             this.Controls.Add(this.chkSetPassword);
-            this.Controls.Add(this.label5);
+            this.Controls.Add(this.lblDefaultEndPoint);
             this.Controls.Add(this.txtEndpoint);
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.linkLabel1);
+            this.Controls.Add(this.lblEndPoint);
+            this.Controls.Add(this.lnkWebSite);
             this.Controls.Add(this.btnLoadSetting);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSave);
