@@ -18,10 +18,10 @@ namespace TellaLix
     {
         public void InitializeCulture()
         {
-            string cultString = TellaLix.Helper.LicenceHelper.GetFromRegistry(LicenceHelper.UILanguage);
+            string cultString = LicenceHelper.GetFromRegistry(LicenceHelper.UILanguage);
             if (string.IsNullOrEmpty(cultString))
             {
-                cultString = SelbeNor.Properties.Settings.Default.Culture;
+                cultString = Properties.Settings.Default.Culture;
             }
             Language.Culture = new System.Globalization.CultureInfo(cultString);
             chkGetNotify.Text = Language.GetNotify;
@@ -76,7 +76,7 @@ namespace TellaLix
             string newUi = (string)cmbCulture.SelectedItem;
             if (newUi == "fr-CA" || newUi == "en-CA")
             {
-                Properties.Settings.Default.Culture = LicenceHelper.SaveToRegistry<string>(LicenceHelper.UILanguage,cmbCulture.SelectedItem.ToString());
+                Properties.Settings.Default.Culture = LicenceHelper.SaveToRegistry<string>(LicenceHelper.UILanguage, newUi);
             }
             else
             {
@@ -98,12 +98,12 @@ namespace TellaLix
             {
                 if (Path.GetExtension(openFile.FileName) == ".sel")
                 {
-                    var Licence = File.ReadAllText(openFile.FileName).XmlDeserializeFromBase64String<Licence>();
-                    if (Licence != null)
+                    var licence = File.ReadAllText(openFile.FileName).XmlDeserializeFromBase64String<Licence>();
+                    if (licence != null)
                     {
-                        Properties.Settings.Default.APIKey = LicenceHelper.SaveToRegistry<string>(LicenceHelper.APIKey, Licence.ApiKey.ToString());
-                        Properties.Settings.Default.UserKey = LicenceHelper.SaveToRegistry<string>(LicenceHelper.UserKey, Licence.UserKey.ToString());
-                        Properties.Settings.Default.Serial = LicenceHelper.SaveToRegistry<string>(LicenceHelper.SerialKey, Licence.Serial.ToString());
+                        Properties.Settings.Default.APIKey = LicenceHelper.SaveToRegistry<string>(LicenceHelper.APIKey, licence.ApiKey.ToString());
+                        Properties.Settings.Default.UserKey = LicenceHelper.SaveToRegistry<string>(LicenceHelper.UserKey, licence.UserKey.ToString());
+                        Properties.Settings.Default.Serial = LicenceHelper.SaveToRegistry<string>(LicenceHelper.SerialKey, licence.Serial.ToString());
                         Properties.Settings.Default.Save();
                         res = true;
                         RefreshData();
